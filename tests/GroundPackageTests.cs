@@ -55,12 +55,7 @@ namespace Program_4.Tests
         public void Constructor_ReplacesBadValuesWithDefaults()
         {
             var package = new GroundPackage(9999, 100000, 0, -3, double.NaN, -0.5);
-            Assert.Equal(40202, package.OrginZip);
-            Assert.Equal(90210, package.DestinationZip);
-            Assert.Equal(GroundPackage.DIM_DEFAULT, package.Length);
-            Assert.Equal(GroundPackage.DIM_DEFAULT, package.Width);
-            Assert.Equal(GroundPackage.DIM_DEFAULT, package.Height);
-            Assert.Equal(GroundPackage.DIM_DEFAULT, package.Weight);
+            AssertFallbacks(package);
         }
 
         [Fact]
@@ -78,6 +73,11 @@ namespace Program_4.Tests
             package.Width = 0;
             package.Height = -1;
             package.Weight = double.NaN;
+            AssertFallbacks(package);
+        }
+
+        private static void AssertFallbacks(GroundPackage package)
+        {
             Assert.Equal(40202, package.OrginZip);
             Assert.Equal(90210, package.DestinationZip);
             Assert.Equal(GroundPackage.DIM_DEFAULT, package.Length);
