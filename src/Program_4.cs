@@ -121,8 +121,7 @@ namespace Program_4
             // Adding one to the zone distance means a same-zone parcel still pays for its weight.
             // For 24.5 x 12 x 12.5 at 6 and zone 2: 0.25 * 49 + 0.45 * 3 * 6 = 12.25 + 8.1 =
             // 20.35.
-            double cost = 0.25 * (Length + Width + Height) + 0.45 * (ZoneDistance + 1) * Weight;
-            return cost;
+            return 0.25 * (Length + Width + Height) + 0.45 * (ZoneDistance + 1) * Weight;
         }
 
         public override string ToString()
