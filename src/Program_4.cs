@@ -13,15 +13,15 @@ namespace Program_4
 
         public const double DIM_DEFAULT = 1.0;
 
-        public GroundPackage(int o, int d, double l, double w, double h, double wt)
+        public GroundPackage(int originZip, int destinationZip, double length, double width, double height, double weight)
         {
             // Assigning through the properties applies the same fallbacks as later edits do.
-            OrginZip = o;
-            DestinationZip = d;
-            Length = l;
-            Width = w;
-            Height = h;
-            Weight = wt;
+            OrginZip = originZip;
+            DestinationZip = destinationZip;
+            Length = length;
+            Width = width;
+            Height = height;
+            Weight = weight;
         }
 
         public int OrginZip
