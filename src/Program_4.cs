@@ -16,7 +16,7 @@ namespace Program_4
         public GroundPackage(int originZip, int destinationZip, double length, double width, double height, double weight)
         {
             // Assigning through the properties applies the same fallbacks as later edits do.
-            OrginZip = originZip;
+            OriginZip = originZip;
             DestinationZip = destinationZip;
             Length = length;
             Width = width;
@@ -24,7 +24,7 @@ namespace Program_4
             Weight = weight;
         }
 
-        public int OrginZip
+        public int OriginZip
         {
             get
             {
@@ -112,7 +112,7 @@ namespace Program_4
             {
                 // Integer division keeps only the first digit of each five-digit zip, so 41208 to
                 // 27450 gives |4 - 2| = 2.
-                return Math.Abs((OrginZip / 10000) - (DestinationZip / 10000));
+                return Math.Abs((OriginZip / 10000) - (DestinationZip / 10000));
             }
         }
 
@@ -126,7 +126,7 @@ namespace Program_4
 
         public override string ToString()
         {
-            return $"Origin Zip Code: {OrginZip}{Environment.NewLine}" +
+            return $"Origin Zip Code: {OriginZip}{Environment.NewLine}" +
                 $"Destination Zip Code: {DestinationZip}{Environment.NewLine}" +
                 $"Package Length: {Length}{Environment.NewLine}" +
                 $"Package Width: {Width}{Environment.NewLine}" +
@@ -150,7 +150,7 @@ namespace Program_4
             DisplayPackages(packages);
 
             // 46756 stays in zone 4, so only the longer side changes p1's cost.
-            p1.OrginZip = 46756;
+            p1.OriginZip = 46756;
             p1.Length = 27;
             display(p1);
 

@@ -62,12 +62,12 @@ namespace Program_4.Tests
         public void Setters_KeepZipRangeEdgesAndReplaceBadValues()
         {
             var package = new GroundPackage(50000, 50000, 5, 5, 5, 5);
-            package.OrginZip = 10000;
+            package.OriginZip = 10000;
             package.DestinationZip = 99999;
-            Assert.Equal(10000, package.OrginZip);
+            Assert.Equal(10000, package.OriginZip);
             Assert.Equal(99999, package.DestinationZip);
 
-            package.OrginZip = 100000;
+            package.OriginZip = 100000;
             package.DestinationZip = 9999;
             package.Length = double.NaN;
             package.Width = 0;
@@ -78,7 +78,7 @@ namespace Program_4.Tests
 
         private static void AssertFallbacks(GroundPackage package)
         {
-            Assert.Equal(40202, package.OrginZip);
+            Assert.Equal(40202, package.OriginZip);
             Assert.Equal(90210, package.DestinationZip);
             Assert.Equal(GroundPackage.DIM_DEFAULT, package.Length);
             Assert.Equal(GroundPackage.DIM_DEFAULT, package.Width);
